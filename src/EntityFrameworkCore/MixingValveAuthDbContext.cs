@@ -23,7 +23,7 @@ public class MixingValveAuthDbContext : DbContext
     }
 
     /// <summary>
-    /// Each table is named after its set, behind MixingValveAuthDbProperties.DbTablePrefix and in
+    /// Each table's name begins with MixingValveAuthDbProperties.DbTablePrefix and it lies in
     /// MixingValveAuthDbProperties.DbSchema, as they stand when the model is built.
     /// </summary>
     protected override void OnModelCreating(ModelBuilder builder)
