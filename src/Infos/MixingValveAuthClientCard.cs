@@ -49,11 +49,6 @@ public class MixingValveAuthClientCard : FullAuditedAggregateRoot<Guid>, IMultiT
     [MaxLength(MixingValveAuthDbProperties.MaxLength_Text)]
     public string Remark { get; set; }
 
-    /// <summary>
-    /// Re-declared only to pass through to the base property, so its behaviour is the same.
-    /// </summary>
-    public override DateTime? LastModificationTime { get => base.LastModificationTime; set => base.LastModificationTime = value; }
-
     protected MixingValveAuthClientCard()
     {
     }
