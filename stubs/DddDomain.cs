@@ -46,13 +46,11 @@ namespace Volo.Abp.Domain.Entities
 namespace Volo.Abp.Domain.Entities.Auditing
 {
     /// <summary>
-    /// Stand-in for a fully audited aggregate root: only the audit times that this module uses.
+    /// Stand-in for a fully audited aggregate root: only the creation time that this module uses.
     /// </summary>
     public abstract class FullAuditedAggregateRoot<TKey> : Entity<TKey>
     {
         public virtual DateTime CreationTime { get; set; }
-
-        public virtual DateTime? LastModificationTime { get; set; }
 
         protected FullAuditedAggregateRoot()
         {
